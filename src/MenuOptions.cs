@@ -26,8 +26,8 @@ public class MenuOptions : MonoBehaviour
         if (float.TryParse(_input, out result))
             if (result >= 0)
                 _inputSpeed = result;
-                else
-                    Debug.LogError("indexOutOfRange");
+            else
+                Debug.LogError("indexOutOfRange");
     }
 
     public void ReadStringDistance(string input)
@@ -47,7 +47,7 @@ public class MenuOptions : MonoBehaviour
         float result;
         if (float.TryParse(_input, out result))
             if (result >= 0)
-                    _inputPeriod = result;
+                _inputPeriod = result;
             else
                 Debug.LogError("Error - indexOutOfRange");
     }
